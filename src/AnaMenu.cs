@@ -217,7 +217,7 @@ public class AnaMenu : MonoBehaviour
 
             if (GUILayout.Button(yazi, GUILayout.Width(genislik * 0.5f), GUILayout.Height(yukseklik * 0.09f)))
             {
-                OyunKontrol.muzik = !OyunKontrol.muzik;
+                OyunKontrol.ses = OyunKontrol.muzik = !OyunKontrol.muzik;
                 if (OyunKontrol.muzik)
                 {
                     // Instantiate the music player only if no object tagged "MuzikCalar" exists

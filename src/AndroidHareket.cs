@@ -32,7 +32,7 @@ public class AndroidHareket : MonoBehaviour
 			// The play area in screen pixels, centred on the screen and mirrored from the right
 			// and top borders. Example: a 1000 px wide screen with the right border at x=900 gives
 			// x=100 and width=800. The same mirroring is applied vertically.
-			this.ekranKonum = new Rect(Screen.width - Camera.main.WorldToScreenPoint(new Vector3(OyunKontrol.sagSinir, 0f, 1f)).x, Screen.height - Camera.main.WorldToScreenPoint(new Vector3(OyunKontrol.ustSinir, 1f)).y, 2f * Camera.main.WorldToScreenPoint(new Vector3(OyunKontrol.sagSinir, 0f, 1f)).x - Screen.width, 2f * Camera.main.WorldToScreenPoint(new Vector3(OyunKontrol.ustSinir, 1f)).y - Screen.height);
+			this.ekranKonum = new Rect(Screen.width - Camera.main.WorldToScreenPoint(new Vector3(OyunKontrol.sagSinir, 0f, 1f)).x, Screen.height - Camera.main.WorldToScreenPoint(new Vector3(0f, OyunKontrol.ustSinir, 1f)).y, 2f * Camera.main.WorldToScreenPoint(new Vector3(OyunKontrol.sagSinir, 0f, 1f)).x - Screen.width, 2f * Camera.main.WorldToScreenPoint(new Vector3(0f, OyunKontrol.ustSinir, 1f)).y - Screen.height);
 			// Player 1 rectangles are in GUI coordinates, with the origin at the top left. They
 			// fill the band from 62.5% to 87.5% of the play area height, in its lower part.
 			this.yukari1 = new Rect(this.ekranKonum.x + this.ekranKonum.width * 0.4f, this.ekranKonum.y + this.ekranKonum.height * 0.625f, this.ekranKonum.width * 0.25f, this.ekranKonum.height * 0.125f);

@@ -14,6 +14,11 @@ using Xunit;
 /// </summary>
 public abstract class OyunTesti : IDisposable
 {
+	/// <summary>The game's static fields as the program starts, read before any test has run.</summary>
+	private static readonly Dictionary<FieldInfo, object> ilkDegerler = typeof(OyunKontrol).Assembly.GetTypes()
+		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+		.Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
+
 	protected readonly string ayarDosyasi = Path.Combine(Path.GetTempPath(), "yilan-" + Guid.NewGuid() + ".txt");
 
 	protected OyunTesti()
@@ -32,12 +37,7 @@ public abstract class OyunTesti : IDisposable
 	protected void Baslat(bool android, bool turkce)
 	{
 		Motor.Sifirla();
-		foreach (Type t in typeof(OyunKontrol).Assembly.GetTypes())
-		{
-			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, null);
-			if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
-		}
+		foreach (KeyValuePair<FieldInfo, object> f in ilkDegerler) f.Key.SetValue(null, f.Value);
 		Motor.AyarDosyasi = ayarDosyasi;
 		Motor.PlatformAyarla(android ? RuntimePlatform.Android : RuntimePlatform.LinuxPlayer);
 		Motor.DilAyarla(turkce ? SystemLanguage.Turkish : SystemLanguage.English);
@@ -66,6 +66,21 @@ public abstract class OyunTesti : IDisposable
 		Motor.Kare();
 	}
 
+	protected static void Kaydir(int no, float deger)
+	{
+		Motor.KaydiriciAyarla(no, deger);
+		Motor.Kare();
+		Motor.Kare();
+	}
+
+	/// <summary>A click that no enabled control takes.</summary>
+	protected static void TiklanamazMi(string yazi)
+	{
+		Motor.Tikla(yazi);
+		Motor.Kare();
+		Assert.False(Motor.TiklamaKullanildi, yazi);
+	}
+
 	protected static void Dokun(TouchPhase faz, float x, float y)
 	{
 		Motor.Dokun(new Touch { position = new Vector2(x, y), phase = faz });
@@ -75,7 +90,12 @@ public abstract class OyunTesti : IDisposable
 	protected static bool Goruluyor(string yazi) { return Motor.Kontroller.Any(k => k.Yazi == yazi); }
 	protected static List<GameObject> Etiketli(string etiket) { return Motor.Nesneler.Where(g => g.tag == etiket).ToList(); }
 
-	protected static void OyunaBasla() { Tikla("START"); }
+	/// <summary>START; on desktop the help box closes in Sahne's first frame.</summary>
+	protected static void OyunaBasla()
+	{
+		Tikla("START");
+		Motor.Kare();
+	}
 
 	/// <summary>Runs frames until the first snake has stepped n times (or the round is over).</summary>
 	protected static void Adimlar(int n)
@@ -84,6 +104,26 @@ public abstract class OyunTesti : IDisposable
 		{
 			Vector3 p = Kafa.transform.position;
 			for (int sinir = 600; sinir > 0 && Kafa.transform.position == p && !Arayuz.oyunBitti; sinir--) Motor.Kare();
+		}
+	}
+
+	/// <summary>The snake grows a segment a step, as when it eats.</summary>
+	protected static void Uzat(YilanHareket kafa, int n)
+	{
+		for (int i = 0; i < n; i++)
+		{
+			kafa.ParcaOlusturt();
+			Adimlar(1);
+		}
+	}
+
+	/// <summary>Moving right: down, left and up bring the head onto the cell it left four steps ago.</summary>
+	protected static void KendiKuyrugunaDon()
+	{
+		foreach (KeyCode tus in new[] { KeyCode.S, KeyCode.A, KeyCode.W })
+		{
+			Tus(tus);
+			Adimlar(1);
 		}
 	}
 

@@ -64,14 +64,13 @@ public class AndroidTests : OyunTesti
 	public void VirtualKeypad_LiesInTheFieldsLowerPart_AndItsArrowSteers()
 	{
 		Tur(3);
-		float ust = 360 - OyunKontrol.ustSinir * 72, alt = 360 + OyunKontrol.ustSinir * 72;
+		// The arrows fill the band from 62.5% to 87.5% down the field.
+		float ust = 360 - OyunKontrol.ustSinir * 72, yukseklik = 2 * OyunKontrol.ustSinir * 72;
 		AndroidHareket android = K.GetComponent<AndroidHareket>();
-		foreach (string ad in new[] { "yukari1", "asagi1", "sag1", "sol1" })
-		{
-			Rect r = (Rect)typeof(AndroidHareket).GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(android);
-			Assert.InRange(r.y, (ust + alt) / 2, alt);
-			Assert.InRange(r.y + r.height, (ust + alt) / 2, alt);
-		}
+		Rect[] oklar = new[] { "yukari1", "asagi1", "sag1", "sol1" }
+			.Select(ad => (Rect)typeof(AndroidHareket).GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(android)).ToArray();
+		Assert.Equal(ust + yukseklik * 0.625f, oklar.Min(r => r.y), 1);
+		Assert.Equal(ust + yukseklik * 0.875f, oklar.Max(r => r.y + r.height), 1);
 		Tikla("asagi");
 		AsagiDondu();
 	}

@@ -96,6 +96,7 @@ public class AndroidTests : OyunTesti
 		Assert.True(BilgiKutucugu.varMisin);
 		Assert.Equal(0f, Time.timeScale);
 		Assert.Contains(Motor.Kontroller, k => k.Yazi.Contains("Touch to start..."));
+		Assert.False(Goruluyor("PAUSE"));
 		Konumda(0, 0, Kafa.gameObject);
 
 		Dokun(TouchPhase.Began, 640, 360);

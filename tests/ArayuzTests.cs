@@ -40,6 +40,9 @@ public class ArayuzTests : OyunTesti
 		Tikla("HIGH SCORES");
 		Assert.True(Goruluyor("1- Ada\n" + skor));
 		Assert.True(Goruluyor("2- Empty\n0"));
+		Baslat(false, false);
+		Tikla("HIGH SCORES");
+		Assert.True(Goruluyor("1- Ada\n" + skor));
 	}
 
 	[Fact]

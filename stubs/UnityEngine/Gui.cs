@@ -21,7 +21,7 @@ namespace UnityEngine
 
 		public override string ToString()
 		{
-			string s = Tur + (No > 0 ? " " + No : "") + ": " + (Yazi ?? "").Replace("\n", "\\n");
+			string s = Tur + (No > 0 ? " " + No : "") + (string.IsNullOrEmpty(Yazi) ? "" : ": " + Yazi.Replace("\n", "\\n"));
 			if (Deger != null) s += " = " + Deger;
 			return Etkin ? s : s + " (disabled)";
 		}

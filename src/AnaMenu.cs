@@ -49,6 +49,11 @@ public class AnaMenu : MonoBehaviour
     /// after it.
     /// </summary>
     private float sonGeriGitmeAni;
+    /// <summary>
+    /// Frame of the last save. The start keys ignore that frame, so the Return that saved a
+    /// sub-screen doesn't also start the game in a later OnGUI call.
+    /// </summary>
+    private int kaydetmeKaresi = -1;
     private string yazi;
 
     /// <summary>
@@ -243,9 +248,9 @@ public class AnaMenu : MonoBehaviour
             GUILayout.BeginVertical();
 
             yazi = OyunKontrol.dil == 0 ? "OYUNA BAŞLA" : "START";
-            // Space and Return also start the game. They are checked with the button in the same
-            // expression.
-            if (GUILayout.Button(yazi, GUILayout.Width(genislik * 0.7f), GUILayout.Height(yukseklik * 0.14f)) || Input.GetKeyDown(KeyCode.Space) || Input.GetKeyDown(KeyCode.Return))
+            // Space and Return also start the game, except in the frame of a save. They are
+            // checked with the button in the same expression.
+            if (GUILayout.Button(yazi, GUILayout.Width(genislik * 0.7f), GUILayout.Height(yukseklik * 0.14f)) || ((Input.GetKeyDown(KeyCode.Space) || Input.GetKeyDown(KeyCode.Return)) && Time.frameCount != kaydetmeKaresi))
             {
                 OyunKontrol.SesCal(butonTiklama);
                 // Mode rules override the user's settings at launch. Mode 1 uses the size from
@@ -365,6 +370,7 @@ public class AnaMenu : MonoBehaviour
                 // differs from the snapshot taken when the screen opened.
                 if (kontrol.androidDokunmaModu != eAndroidMod || kontrol.oyuncuSayisi != eOyuncuSayisi || OyunKontrol.oyunModu != eOyunModu)
                     BilgiKutucugu.varMisin = true;
+                kaydetmeKaresi = Time.frameCount;
                 menu = Menu.AnaEkran;
             }
 
@@ -876,6 +882,7 @@ public class AnaMenu : MonoBehaviour
             {
                 kontrol.GrafikAyarlariVer();
                 OyunKontrol.SesCal(butonTiklama);
+                kaydetmeKaresi = Time.frameCount;
                 menu = Menu.AnaEkran;
             }
 

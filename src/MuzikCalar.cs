@@ -50,7 +50,7 @@ public class MuzikCalar : MonoBehaviour
 		{
 			// Fade out: volume drops from the stored level to 0 across sesDegismeSuresi, then
 			// snaps to 0 at the end.
-			muzikCalar.volume = ustSesLimiti - Mathf.Lerp(altLimit, 0, (sesDuzeyiDegismeAni-Time.time)/sesDegismeSuresi);
+			muzikCalar.volume = Mathf.Lerp(0, altLimit, (sesDuzeyiDegismeAni-Time.time)/sesDegismeSuresi);
 			
 			if(Time.time >= sesDuzeyiDegismeAni)
 			{

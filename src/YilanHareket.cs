@@ -747,11 +747,11 @@ public class YilanHareket : MonoBehaviour
 						{
 							if (OyunKontrol.oyunModu != 3)
 							{
-								// The score scales with the share of length that is kept: removed
+								// The score scales with the share of length that is kept: kept
 								// segments times score over the old length. For example, score
-								// 100, length 10 and 4 segments cut give 100 * 4 / 10 = 40.
+								// 100, length 10 and 4 segments cut give 100 * 6 / 10 = 60.
 								// Integer division rounds down.
-								OyunKontrol.skor1 = OyunKontrol.skor1 * YilanHareket.geciciInt / YilanHareket.yilanUzunluk1;
+								OyunKontrol.skor1 = OyunKontrol.skor1 * (YilanHareket.yilanUzunluk1 - YilanHareket.geciciInt) / YilanHareket.yilanUzunluk1;
 								YilanHareket.yilanUzunluk1 -= YilanHareket.geciciInt;
 							}
 							else
@@ -767,7 +767,7 @@ public class YilanHareket : MonoBehaviour
 						}
 						else if (OyunKontrol.oyunModu != 3)
 						{
-							OyunKontrol.skor2 = OyunKontrol.skor2 * YilanHareket.geciciInt / YilanHareket.yilanUzunluk2;
+							OyunKontrol.skor2 = OyunKontrol.skor2 * (YilanHareket.yilanUzunluk2 - YilanHareket.geciciInt) / YilanHareket.yilanUzunluk2;
 							YilanHareket.yilanUzunluk2 -= YilanHareket.geciciInt;
 						}
 						else

@@ -52,6 +52,7 @@ public class YilanYemek : MonoBehaviour
 			}
 			else 
 			{
+				CancelInvoke(); 
 				Invoke("YenidenYerlestir", kontrol.yemekYerDegistirmeSuresi); 
 			}
 		}

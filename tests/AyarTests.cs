@@ -25,6 +25,23 @@ public class AyarTests : OyunTesti
 	}
 
 	[Fact]
+	public void ReturnSavesTheSettingsAndTheGraphics_WithoutStartingTheGame()
+	{
+		Tikla("SETTINGS");
+		Kaydir(1, 12);
+		Tus(KeyCode.Return);
+		Assert.True(Goruluyor("START"));
+		Tikla("GRAPHICS");
+		Tus(KeyCode.Return);
+		Assert.True(Goruluyor("START"));
+
+		Baslat(false, false);
+		Assert.Equal(12, K.oyunHizi);
+		Tus(KeyCode.Return);
+		Assert.Equal("Sahne", Application.loadedLevelName);
+	}
+
+	[Fact]
 	public void Reset_GivesTheDefaults_CancelBringsBackTheStoredValues()
 	{
 		Tikla("SETTINGS");

@@ -100,6 +100,24 @@ public class IkiOyuncuTests : OyunTesti
 		Assert.Equal(4, Etiketli("YilanParca").Count);
 	}
 
+	[Fact]
+	public void PlayerTwosOwnTailIsCutWhenItDoesNotKill_AndTheScoreKeepsTheKeptShare()
+	{
+		K.kuyrukYiyinceOlum = false;
+		Tur(4, false);
+		Uzat(Kafa2, 4);
+		OyunKontrol.skor2 = 100;
+		foreach (KeyCode tus in new[] { KeyCode.DownArrow, KeyCode.LeftArrow, KeyCode.UpArrow })
+		{
+			Tus(tus);
+			Adimlar(1);
+		}
+
+		// Six parts, the last two cut: the score keeps 100 * 4 / 6.
+		Assert.False(Arayuz.oyunBitti);
+		Assert.Equal(66, OyunKontrol.skor2);
+	}
+
 	[Theory]
 	[InlineData(10, 8)]
 	[InlineData(1, 0)]

@@ -150,9 +150,9 @@ public class OyunTests : OyunTesti
 		OyunKontrol.skor1 = 100;
 		KendiKuyrugunaDon();
 
-		// Six parts, the last two cut: the score keeps 100 * 2 / 6.
+		// Six parts, the last two cut: the score keeps 100 * 4 / 6.
 		Assert.False(Arayuz.oyunBitti);
-		Assert.Equal(33, OyunKontrol.skor1);
+		Assert.Equal(66, OyunKontrol.skor1);
 		Assert.Equal(4, Etiketli("YilanParca").Count);
 	}
 
@@ -196,6 +196,33 @@ public class OyunTests : OyunTesti
 			Motor.Kare();
 		}
 		Assert.InRange(Time.time - konduguAn, 2.9f, 3.2f);
+	}
+
+	[Fact]
+	public void FoodWhoseFirstCellIsTakenStillMovesOnceEachTime()
+	{
+		Tikla("SETTINGS");
+		Tikla("Customized");
+		Tikla("SAVE");
+		K.yemekYerDegistirmeSuresi = 3f;
+		K.yemekSayisi = 1;
+		K.engelSayisi = 60;
+		K.cicekOlsun = false;
+		Random.seed = 73;
+		OyunaBasla();
+		GameObject yemek = Etiketli("YilanYemek")[0];
+		// With this seed its first cell is taken, so it lands frames after its Start.
+		Assert.Equal(-20f, yemek.transform.position.z);
+		while (yemek.transform.position.z != 0) Motor.Kare();
+		float konduguAn = Time.time;
+		while (yemek.transform.position.z == 0) Motor.Kare();
+		Assert.InRange(Time.time - konduguAn, 2.9f, 3.1f);
+
+		// Placed again, it stays for its whole time: no second timer moves it.
+		while (yemek.transform.position.z != 0) Motor.Kare();
+		Vector3 yeni = yemek.transform.position;
+		Motor.Bekle(2.8f);
+		Assert.Equal(yeni, yemek.transform.position);
 	}
 
 	[Fact]

@@ -44,6 +44,7 @@ namespace UnityEngine
 		public static float time { get; internal set; }
 		public static float deltaTime { get; internal set; }
 		public static float timeScale { get; set; } = 1f;
+		public static int frameCount { get; internal set; }
 	}
 
 	public static class Application

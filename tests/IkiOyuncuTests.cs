@@ -107,11 +107,7 @@ public class IkiOyuncuTests : OyunTesti
 		Tur(4, false);
 		Uzat(Kafa2, 4);
 		OyunKontrol.skor2 = 100;
-		foreach (KeyCode tus in new[] { KeyCode.DownArrow, KeyCode.LeftArrow, KeyCode.UpArrow })
-		{
-			Tus(tus);
-			Adimlar(1);
-		}
+		KendiKuyrugunaDon(KeyCode.DownArrow, KeyCode.LeftArrow, KeyCode.UpArrow);
 
 		// Six parts, the last two cut: the score keeps 100 * 4 / 6.
 		Assert.False(Arayuz.oyunBitti);

@@ -117,10 +117,10 @@ public abstract class OyunTesti : IDisposable
 		}
 	}
 
-	/// <summary>Moving right: down, left and up bring the head onto the cell it left four steps ago.</summary>
-	protected static void KendiKuyrugunaDon()
+	/// <summary>Moving right: down, left and up (player 1's keys unless given) bring the head onto the cell it left four steps ago.</summary>
+	protected static void KendiKuyrugunaDon(KeyCode asagi = KeyCode.S, KeyCode sol = KeyCode.A, KeyCode yukari = KeyCode.W)
 	{
-		foreach (KeyCode tus in new[] { KeyCode.S, KeyCode.A, KeyCode.W })
+		foreach (KeyCode tus in new[] { asagi, sol, yukari })
 		{
 			Tus(tus);
 			Adimlar(1);

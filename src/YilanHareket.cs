@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
@@ -27,7 +26,7 @@ public class YilanHareket : MonoBehaviour
 	/// Scratch counter filled by YokEt with the number of segments destroyed in one cut; callers
 	/// zero it just before the cut and read it right after.
 	/// </summary>
-	private static int geciciInt;
+	private static int kesilenParcaSayisi;
 	private int oyuncu = 1;
 	private Transform digerOyuncu;
 	private OyunKontrol kontrol;
@@ -81,7 +80,7 @@ public class YilanHareket : MonoBehaviour
 		YilanHareket.yilanUzunluk2 = 1;
 		YilanHareket.sondakiParca1 = null;
 		YilanHareket.sondakiParca2 = null;
-		YilanHareket.geciciInt = 0;
+		YilanHareket.kesilenParcaSayisi = 0;
 	}
 
 	/// <summary>
@@ -165,7 +164,7 @@ public class YilanHareket : MonoBehaviour
 		}
 		else
 		{
-			this.sonrakiHareketZamani = Time.time + 1f / (float)this.kontrol.oyunHizi;
+			this.sonrakiHareketZamani = Time.time + 1f / this.kontrol.oyunHizi;
 		}
 		// Whichever segment started last becomes its player's tail, which holds because segments
 		// are only created at the tail.
@@ -287,18 +286,18 @@ public class YilanHareket : MonoBehaviour
 	{
 		if (this.sonrakiHareketZamani <= Time.time)
 		{
-			this.sonrakiHareketZamani = Time.time + 1f / (float)this.kontrol.oyunHizi;
+			this.sonrakiHareketZamani = Time.time + 1f / this.kontrol.oyunHizi;
 			if (this.yilanKafa && OyunKontrol.android)
 			{
 				// Touch input is ignored for the first second after the round starts.
 				if (Time.time - Arayuz.oyunBaslamaAni > 1f)
 				{
-					Vector3 vector = OyunKontrol.androidHareket.YonAl(this.oyuncu);
+					Vector3 dokunmaYonu = OyunKontrol.androidHareket.YonAl(this.oyuncu);
 					// A touch direction opposite to the last move is dropped, so a snake cannot
 					// turn back into its own neck.
-					if (vector != -this.mevcutHareketYonu)
+					if (dokunmaYonu != -this.mevcutHareketYonu)
 					{
-						this.gidilecekHareketYonu = vector;
+						this.gidilecekHareketYonu = dokunmaYonu;
 					}
 					// Writes back the direction in use, so the touch controller reflects a
 					// rejected reversal.
@@ -682,10 +681,10 @@ public class YilanHareket : MonoBehaviour
 						// Eating your own tail when that does not kill: everything from the
 						// touched segment back is cut off, and the segment before it becomes the
 						// new tail and is redrawn as a tail piece.
-						YilanHareket component = temas.GetComponent<YilanHareket>();
+						YilanHareket dokunulanParca = temas.GetComponent<YilanHareket>();
 						if (this.oyuncu == 1)
 						{
-							YilanHareket.sondakiParca1 = component.oncekiParca;
+							YilanHareket.sondakiParca1 = dokunulanParca.oncekiParca;
 							if (!YilanHareket.sondakiParca1.yilanKafa)
 							{
 								YilanHareket.sondakiParca1.gidilecekHareketYonu = YilanHareket.sondakiParca1.oncekiParca.MevcutYonuAl();
@@ -713,7 +712,7 @@ public class YilanHareket : MonoBehaviour
 						}
 						else
 						{
-							YilanHareket.sondakiParca2 = component.oncekiParca;
+							YilanHareket.sondakiParca2 = dokunulanParca.oncekiParca;
 							if (!YilanHareket.sondakiParca2.yilanKafa)
 							{
 								YilanHareket.sondakiParca2.gidilecekHareketYonu = YilanHareket.sondakiParca2.oncekiParca.MevcutYonuAl();
@@ -739,10 +738,10 @@ public class YilanHareket : MonoBehaviour
 								}
 							}
 						}
-						YilanHareket.geciciInt = 0;
+						YilanHareket.kesilenParcaSayisi = 0;
 						// YokEt destroys the segment and every one after it, adding one per
-						// segment to geciciInt.
-						component.YokEt();
+						// segment to kesilenParcaSayisi.
+						dokunulanParca.YokEt();
 						if (this.oyuncu == 1)
 						{
 							if (OyunKontrol.oyunModu != 3)
@@ -751,14 +750,14 @@ public class YilanHareket : MonoBehaviour
 								// segments times score over the old length. For example, score
 								// 100, length 10 and 4 segments cut give 100 * 6 / 10 = 60.
 								// Integer division rounds down.
-								OyunKontrol.skor1 = OyunKontrol.skor1 * (YilanHareket.yilanUzunluk1 - YilanHareket.geciciInt) / YilanHareket.yilanUzunluk1;
-								YilanHareket.yilanUzunluk1 -= YilanHareket.geciciInt;
+								OyunKontrol.skor1 = OyunKontrol.skor1 * (YilanHareket.yilanUzunluk1 - YilanHareket.kesilenParcaSayisi) / YilanHareket.yilanUzunluk1;
+								YilanHareket.yilanUzunluk1 -= YilanHareket.kesilenParcaSayisi;
 							}
 							else
 							{
 								// In mode 3, one point is lost per segment cut, with the score
 								// floored at 0.
-								OyunKontrol.skor1 -= YilanHareket.geciciInt;
+								OyunKontrol.skor1 -= YilanHareket.kesilenParcaSayisi;
 								if (OyunKontrol.skor1 < 0)
 								{
 									OyunKontrol.skor1 = 0;
@@ -767,12 +766,12 @@ public class YilanHareket : MonoBehaviour
 						}
 						else if (OyunKontrol.oyunModu != 3)
 						{
-							OyunKontrol.skor2 = OyunKontrol.skor2 * (YilanHareket.yilanUzunluk2 - YilanHareket.geciciInt) / YilanHareket.yilanUzunluk2;
-							YilanHareket.yilanUzunluk2 -= YilanHareket.geciciInt;
+							OyunKontrol.skor2 = OyunKontrol.skor2 * (YilanHareket.yilanUzunluk2 - YilanHareket.kesilenParcaSayisi) / YilanHareket.yilanUzunluk2;
+							YilanHareket.yilanUzunluk2 -= YilanHareket.kesilenParcaSayisi;
 						}
 						else
 						{
-							OyunKontrol.skor2 -= YilanHareket.geciciInt;
+							OyunKontrol.skor2 -= YilanHareket.kesilenParcaSayisi;
 							if (OyunKontrol.skor2 < 0)
 							{
 								OyunKontrol.skor2 = 0;
@@ -802,10 +801,10 @@ public class YilanHareket : MonoBehaviour
 						base.StartCoroutine(this.BerabereMi(2));
 						return;
 					}
-					YilanHareket component2 = temas.GetComponent<YilanHareket>();
+					YilanHareket dokunulanParca = temas.GetComponent<YilanHareket>();
 					if (this.oyuncu == 1)
 					{
-						YilanHareket.sondakiParca2 = component2.oncekiParca;
+						YilanHareket.sondakiParca2 = dokunulanParca.oncekiParca;
 						if (!YilanHareket.sondakiParca2.yilanKafa)
 						{
 							YilanHareket.sondakiParca2.gidilecekHareketYonu = YilanHareket.sondakiParca2.oncekiParca.MevcutYonuAl();
@@ -833,7 +832,7 @@ public class YilanHareket : MonoBehaviour
 					}
 					else
 					{
-						YilanHareket.sondakiParca1 = component2.oncekiParca;
+						YilanHareket.sondakiParca1 = dokunulanParca.oncekiParca;
 						if (!YilanHareket.sondakiParca1.yilanKafa)
 						{
 							YilanHareket.sondakiParca1.gidilecekHareketYonu = YilanHareket.sondakiParca1.oncekiParca.MevcutYonuAl();
@@ -859,28 +858,28 @@ public class YilanHareket : MonoBehaviour
 							}
 						}
 					}
-					YilanHareket.geciciInt = 0;
-					component2.YokEt();
+					YilanHareket.kesilenParcaSayisi = 0;
+					dokunulanParca.YokEt();
 					if (this.oyuncu == 1)
 					{
 						// The bonus is the count plus half the nearest power of two: cutting 5
 						// gives 5 + 4 / 2 = 7, and cutting 1 gives 1 + 0 = 1. The rival loses the
 						// length and the thief does not grow.
-						OyunKontrol.skor1 += YilanHareket.geciciInt + Mathf.ClosestPowerOfTwo(YilanHareket.geciciInt) / 2;
+						OyunKontrol.skor1 += YilanHareket.kesilenParcaSayisi + Mathf.ClosestPowerOfTwo(YilanHareket.kesilenParcaSayisi) / 2;
 						if (OyunKontrol.maxSkor1 < OyunKontrol.skor1)
 						{
 							OyunKontrol.maxSkor1 = OyunKontrol.skor1;
 						}
-						YilanHareket.yilanUzunluk2 -= YilanHareket.geciciInt;
+						YilanHareket.yilanUzunluk2 -= YilanHareket.kesilenParcaSayisi;
 					}
 					else
 					{
-						OyunKontrol.skor2 += YilanHareket.geciciInt + Mathf.ClosestPowerOfTwo(YilanHareket.geciciInt) / 2;
+						OyunKontrol.skor2 += YilanHareket.kesilenParcaSayisi + Mathf.ClosestPowerOfTwo(YilanHareket.kesilenParcaSayisi) / 2;
 						if (OyunKontrol.maxSkor2 < OyunKontrol.skor2)
 						{
 							OyunKontrol.maxSkor2 = OyunKontrol.skor2;
 						}
-						YilanHareket.yilanUzunluk1 -= YilanHareket.geciciInt;
+						YilanHareket.yilanUzunluk1 -= YilanHareket.kesilenParcaSayisi;
 					}
 				}
 			}
@@ -959,8 +958,8 @@ public class YilanHareket : MonoBehaviour
 	/// </summary>
 	private void YokEt()
 	{
-		UnityEngine.Object.Destroy(base.gameObject);
-		YilanHareket.geciciInt++;
+		Destroy(base.gameObject);
+		YilanHareket.kesilenParcaSayisi++;
 		if (this.sonrakiParca)
 		{
 			this.sonrakiParca.YokEt();
@@ -973,18 +972,18 @@ public class YilanHareket : MonoBehaviour
 	/// </summary>
 	private void PuanArttir()
 	{
-		int num;
+		int puan;
 		if (this.kontrol.kenaraDeginceOlum)
 		{
-			num = this.kontrol.yemekPuanGetirisi * this.kontrol.oyunHizi * 2;
+			puan = this.kontrol.yemekPuanGetirisi * this.kontrol.oyunHizi * 2;
 		}
 		else
 		{
-			num = this.kontrol.yemekPuanGetirisi * this.kontrol.oyunHizi;
+			puan = this.kontrol.yemekPuanGetirisi * this.kontrol.oyunHizi;
 		}
 		if (this.oyuncu == 1)
 		{
-			OyunKontrol.skor1 += num;
+			OyunKontrol.skor1 += puan;
 			if (OyunKontrol.skor1 > OyunKontrol.maxSkor1)
 			{
 				OyunKontrol.maxSkor1 = OyunKontrol.skor1;
@@ -992,7 +991,7 @@ public class YilanHareket : MonoBehaviour
 		}
 		else
 		{
-			OyunKontrol.skor2 += num;
+			OyunKontrol.skor2 += puan;
 			if (OyunKontrol.skor2 > OyunKontrol.maxSkor2)
 			{
 				OyunKontrol.maxSkor2 = OyunKontrol.skor2;
@@ -1006,9 +1005,8 @@ public class YilanHareket : MonoBehaviour
 	/// </summary>
 	public void YeniParcaOlustur()
 	{
-		Vector3 position = this.tr.position;
-		GameObject gameObject = UnityEngine.Object.Instantiate(this.kontrol.yilanParcasi, position, Quaternion.identity) as GameObject;
-		this.sonrakiParca = gameObject.GetComponent<YilanHareket>();
+		GameObject yeniParca = Instantiate(this.kontrol.yilanParcasi, this.tr.position, Quaternion.identity) as GameObject;
+		this.sonrakiParca = yeniParca.GetComponent<YilanHareket>();
 		this.sonrakiParca.OncekiParcaAta(this);
 		this.sonrakiParca.oyuncu = this.oyuncu;
 		if (this.oyuncu == 1)

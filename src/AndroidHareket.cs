@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class AndroidHareket : MonoBehaviour
@@ -72,18 +71,18 @@ public class AndroidHareket : MonoBehaviour
 				// lifting the finger.
 				if (this.oyuncu1 == touch.fingerId)
 				{
-					this.DokunmaYonuAl2(1, touch.position - this.oyuncu1Baslangic);
+					this.SuruklemeYonuAl(1, touch.position - this.oyuncu1Baslangic);
 					this.oyuncu1Baslangic = touch.position;
 				}
 				else if (this.oyuncu2 == touch.fingerId)
 				{
-					this.DokunmaYonuAl2(2, touch.position - this.oyuncu2Baslangic);
+					this.SuruklemeYonuAl(2, touch.position - this.oyuncu2Baslangic);
 					this.oyuncu2Baslangic = touch.position;
 				}
 			}
 		}
 		// Returns the last chosen direction. The z component is dropped.
-		return (oyuncu != 1) ? (Vector2)this.sonYon2 : (Vector2)this.sonYon1;
+		return (oyuncu != 1) ? this.sonYon2 : this.sonYon1;
 	}
 
 	public void YonAyarla(int oyuncu, Vector3 yon)
@@ -170,11 +169,11 @@ public class AndroidHareket : MonoBehaviour
 		}
 		else if (this.kontrol.androidDokunmaModu == 4 && Application.loadedLevel == 1 && !BilgiKutucugu.varMisin && !Arayuz.PauseMi() && !Arayuz.oyunBitti)
 		{
-			Color color2 = GUI.color;
+			Color color = GUI.color;
 			// The alpha, text colour and font style are changed for these boxes. Colour and text
 			// colour are restored afterwards, and the font style is set back to Normal.
 			Color textColor = GUI.skin.box.normal.textColor;
-			GUI.color = new Color(color2.r, color2.g, color2.b, 0.4f);
+			GUI.color = new Color(color.r, color.g, color.b, 0.4f);
 			GUI.skin.box.normal.textColor = Color.white;
 			GUI.skin.box.fontStyle = FontStyle.Bold;
 			if (this.kontrol.oyuncuSayisi == 1)
@@ -201,7 +200,7 @@ public class AndroidHareket : MonoBehaviour
 				GUI.Box(this.sagAlt2, "9");
 				GUI.matrix = matrix;
 			}
-			GUI.color = color2;
+			GUI.color = color;
 			GUI.skin.box.normal.textColor = textColor;
 			GUI.skin.box.fontStyle = FontStyle.Normal;
 		}
@@ -244,12 +243,12 @@ public class AndroidHareket : MonoBehaviour
 						// flick that ends in one frame still counts.
 						if (this.oyuncu1 == touch.fingerId)
 						{
-							this.DokunmaYonuAl2(1, touch.position - this.oyuncu1Baslangic);
+							this.SuruklemeYonuAl(1, touch.position - this.oyuncu1Baslangic);
 							this.oyuncu1 = -1;
 						}
 						else if (this.oyuncu2 == touch.fingerId)
 						{
-							this.DokunmaYonuAl2(2, touch.position - this.oyuncu2Baslangic);
+							this.SuruklemeYonuAl(2, touch.position - this.oyuncu2Baslangic);
 							this.oyuncu2 = -1;
 						}
 					}
@@ -257,11 +256,11 @@ public class AndroidHareket : MonoBehaviour
 			}
 			else if (this.kontrol.androidDokunmaModu == 2)
 			{
-				foreach (Touch touch2 in Input.touches)
+				foreach (Touch touch in Input.touches)
 				{
-					if (touch2.phase == TouchPhase.Began && !Arayuz.pauseKonumTesti.Contains(touch2.position) && !Arayuz.PauseMi())
+					if (touch.phase == TouchPhase.Began && !Arayuz.pauseKonumTesti.Contains(touch.position) && !Arayuz.PauseMi())
 					{
-						this.DokunmaYonuAl3(touch2.position);
+						this.GoreceliDokunmaYonuAl(touch.position);
 					}
 				}
 			}
@@ -269,24 +268,24 @@ public class AndroidHareket : MonoBehaviour
 			{
 				if (!Arayuz.PauseMi())
 				{
-					foreach (Touch touch3 in Input.touches)
+					foreach (Touch touch in Input.touches)
 					{
-						if (touch3.phase == TouchPhase.Began)
+						if (touch.phase == TouchPhase.Began)
 						{
 							// Touch positions have their origin at the bottom left, while the
 							// Rects use GUI coordinates with the origin at the top. Flipping y
 							// lets Contains compare the two.
-							Vector2 vector = new Vector2(touch3.position.x, Screen.height - touch3.position.y);
+							Vector2 dokunmaNoktasi = new Vector2(touch.position.x, Screen.height - touch.position.y);
 							if (this.kontrol.oyuncuSayisi == 1)
 							{
-								if (this.solUst1.Contains(vector))
+								if (this.solUst1.Contains(dokunmaNoktasi))
 								{
-									Vector3 vector2 = OyunKontrol.yilanKafa1.MevcutYonuAl();
+									Vector3 mevcutYon = OyunKontrol.yilanKafa1.MevcutYonuAl();
 									// A diagonal zone has two possible directions. If the snake
 									// moves vertically, the zone's horizontal part is taken;
 									// otherwise its vertical part. Example: solUst while moving up
 									// gives left, and while moving right gives up.
-									if (vector2 == Vector3.up || vector2 == -Vector3.up)
+									if (mevcutYon == Vector3.up || mevcutYon == -Vector3.up)
 									{
 										this.sonYon1 = -Vector3.right;
 									}
@@ -295,10 +294,10 @@ public class AndroidHareket : MonoBehaviour
 										this.sonYon1 = Vector3.up;
 									}
 								}
-								else if (this.sagUst1.Contains(vector))
+								else if (this.sagUst1.Contains(dokunmaNoktasi))
 								{
-									Vector3 vector3 = OyunKontrol.yilanKafa1.MevcutYonuAl();
-									if (vector3 == Vector3.up || vector3 == -Vector3.up)
+									Vector3 mevcutYon = OyunKontrol.yilanKafa1.MevcutYonuAl();
+									if (mevcutYon == Vector3.up || mevcutYon == -Vector3.up)
 									{
 										this.sonYon1 = Vector3.right;
 									}
@@ -307,10 +306,10 @@ public class AndroidHareket : MonoBehaviour
 										this.sonYon1 = Vector3.up;
 									}
 								}
-								else if (this.solAlt1.Contains(vector))
+								else if (this.solAlt1.Contains(dokunmaNoktasi))
 								{
-									Vector3 vector4 = OyunKontrol.yilanKafa1.MevcutYonuAl();
-									if (vector4 == Vector3.up || vector4 == -Vector3.up)
+									Vector3 mevcutYon = OyunKontrol.yilanKafa1.MevcutYonuAl();
+									if (mevcutYon == Vector3.up || mevcutYon == -Vector3.up)
 									{
 										this.sonYon1 = -Vector3.right;
 									}
@@ -319,10 +318,10 @@ public class AndroidHareket : MonoBehaviour
 										this.sonYon1 = -Vector3.up;
 									}
 								}
-								else if (this.sagAlt1.Contains(vector))
+								else if (this.sagAlt1.Contains(dokunmaNoktasi))
 								{
-									Vector3 vector5 = OyunKontrol.yilanKafa1.MevcutYonuAl();
-									if (vector5 == Vector3.up || vector5 == -Vector3.up)
+									Vector3 mevcutYon = OyunKontrol.yilanKafa1.MevcutYonuAl();
+									if (mevcutYon == Vector3.up || mevcutYon == -Vector3.up)
 									{
 										this.sonYon1 = Vector3.right;
 									}
@@ -332,10 +331,10 @@ public class AndroidHareket : MonoBehaviour
 									}
 								}
 							}
-							else if (this.solUst1.Contains(vector))
+							else if (this.solUst1.Contains(dokunmaNoktasi))
 							{
-								Vector3 vector6 = OyunKontrol.yilanKafa2.MevcutYonuAl();
-								if (vector6 == Vector3.up || vector6 == -Vector3.up)
+								Vector3 mevcutYon = OyunKontrol.yilanKafa2.MevcutYonuAl();
+								if (mevcutYon == Vector3.up || mevcutYon == -Vector3.up)
 								{
 									this.sonYon2 = -Vector3.right;
 								}
@@ -344,10 +343,10 @@ public class AndroidHareket : MonoBehaviour
 									this.sonYon2 = Vector3.up;
 								}
 							}
-							else if (this.sagUst1.Contains(vector))
+							else if (this.sagUst1.Contains(dokunmaNoktasi))
 							{
-								Vector3 vector7 = OyunKontrol.yilanKafa2.MevcutYonuAl();
-								if (vector7 == Vector3.up || vector7 == -Vector3.up)
+								Vector3 mevcutYon = OyunKontrol.yilanKafa2.MevcutYonuAl();
+								if (mevcutYon == Vector3.up || mevcutYon == -Vector3.up)
 								{
 									this.sonYon2 = Vector3.right;
 								}
@@ -356,10 +355,10 @@ public class AndroidHareket : MonoBehaviour
 									this.sonYon2 = Vector3.up;
 								}
 							}
-							else if (this.solAlt1.Contains(vector))
+							else if (this.solAlt1.Contains(dokunmaNoktasi))
 							{
-								Vector3 vector8 = OyunKontrol.yilanKafa2.MevcutYonuAl();
-								if (vector8 == Vector3.up || vector8 == -Vector3.up)
+								Vector3 mevcutYon = OyunKontrol.yilanKafa2.MevcutYonuAl();
+								if (mevcutYon == Vector3.up || mevcutYon == -Vector3.up)
 								{
 									this.sonYon2 = -Vector3.right;
 								}
@@ -368,10 +367,10 @@ public class AndroidHareket : MonoBehaviour
 									this.sonYon2 = -Vector3.up;
 								}
 							}
-							else if (this.sagAlt1.Contains(vector))
+							else if (this.sagAlt1.Contains(dokunmaNoktasi))
 							{
-								Vector3 vector9 = OyunKontrol.yilanKafa2.MevcutYonuAl();
-								if (vector9 == Vector3.up || vector9 == -Vector3.up)
+								Vector3 mevcutYon = OyunKontrol.yilanKafa2.MevcutYonuAl();
+								if (mevcutYon == Vector3.up || mevcutYon == -Vector3.up)
 								{
 									this.sonYon2 = Vector3.right;
 								}
@@ -380,10 +379,10 @@ public class AndroidHareket : MonoBehaviour
 									this.sonYon2 = -Vector3.up;
 								}
 							}
-							else if (this.solUst2.Contains(vector))
+							else if (this.solUst2.Contains(dokunmaNoktasi))
 							{
-								Vector3 vector10 = OyunKontrol.yilanKafa1.MevcutYonuAl();
-								if (vector10 == Vector3.up || vector10 == -Vector3.up)
+								Vector3 mevcutYon = OyunKontrol.yilanKafa1.MevcutYonuAl();
+								if (mevcutYon == Vector3.up || mevcutYon == -Vector3.up)
 								{
 									this.sonYon1 = -Vector3.right;
 								}
@@ -392,10 +391,10 @@ public class AndroidHareket : MonoBehaviour
 									this.sonYon1 = Vector3.up;
 								}
 							}
-							else if (this.sagUst2.Contains(vector))
+							else if (this.sagUst2.Contains(dokunmaNoktasi))
 							{
-								Vector3 vector11 = OyunKontrol.yilanKafa1.MevcutYonuAl();
-								if (vector11 == Vector3.up || vector11 == -Vector3.up)
+								Vector3 mevcutYon = OyunKontrol.yilanKafa1.MevcutYonuAl();
+								if (mevcutYon == Vector3.up || mevcutYon == -Vector3.up)
 								{
 									this.sonYon1 = Vector3.right;
 								}
@@ -404,10 +403,10 @@ public class AndroidHareket : MonoBehaviour
 									this.sonYon1 = Vector3.up;
 								}
 							}
-							else if (this.solAlt2.Contains(vector))
+							else if (this.solAlt2.Contains(dokunmaNoktasi))
 							{
-								Vector3 vector12 = OyunKontrol.yilanKafa1.MevcutYonuAl();
-								if (vector12 == Vector3.up || vector12 == -Vector3.up)
+								Vector3 mevcutYon = OyunKontrol.yilanKafa1.MevcutYonuAl();
+								if (mevcutYon == Vector3.up || mevcutYon == -Vector3.up)
 								{
 									this.sonYon1 = -Vector3.right;
 								}
@@ -416,10 +415,10 @@ public class AndroidHareket : MonoBehaviour
 									this.sonYon1 = -Vector3.up;
 								}
 							}
-							else if (this.sagAlt2.Contains(vector))
+							else if (this.sagAlt2.Contains(dokunmaNoktasi))
 							{
-								Vector3 vector13 = OyunKontrol.yilanKafa1.MevcutYonuAl();
-								if (vector13 == Vector3.up || vector13 == -Vector3.up)
+								Vector3 mevcutYon = OyunKontrol.yilanKafa1.MevcutYonuAl();
+								if (mevcutYon == Vector3.up || mevcutYon == -Vector3.up)
 								{
 									this.sonYon1 = Vector3.right;
 								}
@@ -434,11 +433,11 @@ public class AndroidHareket : MonoBehaviour
 			}
 			else if (this.kontrol.androidDokunmaModu == 1)
 			{
-				foreach (Touch touch4 in Input.touches)
+				foreach (Touch touch in Input.touches)
 				{
-					if (touch4.phase == TouchPhase.Began && !Arayuz.pauseKonumTesti.Contains(touch4.position) && !Arayuz.PauseMi())
+					if (touch.phase == TouchPhase.Began && !Arayuz.pauseKonumTesti.Contains(touch.position) && !Arayuz.PauseMi())
 					{
-						this.DokunmaYonuAl(touch4.position);
+						this.DokunmaYonuAl(touch.position);
 					}
 				}
 			}
@@ -447,24 +446,24 @@ public class AndroidHareket : MonoBehaviour
 
 	private void DokunmaYonuAl(Vector2 pozisyon)
 	{
-		Vector3 vector = OyunKontrol.yilanKafa1.MevcutYonuAl();
+		Vector3 yilan1Yonu = OyunKontrol.yilanKafa1.MevcutYonuAl();
 		// Zero direction: the snake's head direction is zero, probably before it starts moving.
 		// The screen is split by its two diagonals into four triangles, one per direction.
-		// Example: for a 1000x500 screen, egim is 0.5. A tap at (800,300) gives num=400; y>=250
+		// Example: for a 1000x500 screen, egim is 0.5. A tap at (800,300) gives kosegen=400; y>=250
 		// and y<400, so the result is right.
-		if (vector == Vector3.zero)
+		if (yilan1Yonu == Vector3.zero)
 		{
 			if (this.kontrol.oyuncuSayisi == 1)
 			{
 				this.egim = this.yukseklik / this.genislik;
-				float num = this.egim * pozisyon.x;
+				float kosegen = this.egim * pozisyon.x;
 				if (pozisyon.y >= this.yariYukseklik)
 				{
-					if (pozisyon.y < num)
+					if (pozisyon.y < kosegen)
 					{
 						this.sonYon1 = Vector3.right;
 					}
-					else if (pozisyon.y > -num + this.yukseklik)
+					else if (pozisyon.y > -kosegen + this.yukseklik)
 					{
 						this.sonYon1 = Vector3.up;
 					}
@@ -475,11 +474,11 @@ public class AndroidHareket : MonoBehaviour
 				}
 				else if (pozisyon.y < this.yariYukseklik)
 				{
-					if (pozisyon.y > -num + this.yukseklik)
+					if (pozisyon.y > -kosegen + this.yukseklik)
 					{
 						this.sonYon1 = Vector3.right;
 					}
-					else if (pozisyon.y < num)
+					else if (pozisyon.y < kosegen)
 					{
 						this.sonYon1 = -Vector3.up;
 					}
@@ -503,16 +502,16 @@ public class AndroidHareket : MonoBehaviour
 				// the height. The top half goes to player 1 and the bottom half to player 2, with
 				// 75% and 25% as the centre lines.
 				this.egim = this.yariYukseklik / this.genislik;
-				float num2 = this.egim * pozisyon.x;
+				float kosegen = this.egim * pozisyon.x;
 				if (pozisyon.y >= this.yariYukseklik)
 				{
 					if (pozisyon.y >= this.yukseklik * 0.75f)
 					{
-						if (pozisyon.y < num2 + this.yariYukseklik)
+						if (pozisyon.y < kosegen + this.yariYukseklik)
 						{
 							this.sonYon1 = Vector3.right;
 						}
-						else if (pozisyon.y > -num2 + this.yukseklik)
+						else if (pozisyon.y > -kosegen + this.yukseklik)
 						{
 							this.sonYon1 = Vector3.up;
 						}
@@ -523,11 +522,11 @@ public class AndroidHareket : MonoBehaviour
 					}
 					else if (pozisyon.y < this.yukseklik * 0.75f)
 					{
-						if (pozisyon.y > -num2 + this.yukseklik)
+						if (pozisyon.y > -kosegen + this.yukseklik)
 						{
 							this.sonYon1 = Vector3.right;
 						}
-						else if (pozisyon.y < num2 + this.yariYukseklik)
+						else if (pozisyon.y < kosegen + this.yariYukseklik)
 						{
 							this.sonYon1 = -Vector3.up;
 						}
@@ -547,11 +546,11 @@ public class AndroidHareket : MonoBehaviour
 				}
 				else if (pozisyon.y >= this.yukseklik * 0.25f)
 				{
-					if (pozisyon.y < num2)
+					if (pozisyon.y < kosegen)
 					{
 						this.sonYon2 = Vector3.right;
 					}
-					else if (pozisyon.y > -num2 + this.yariYukseklik)
+					else if (pozisyon.y > -kosegen + this.yariYukseklik)
 					{
 						this.sonYon2 = Vector3.up;
 					}
@@ -562,11 +561,11 @@ public class AndroidHareket : MonoBehaviour
 				}
 				else if (pozisyon.y < this.yukseklik * 0.25f)
 				{
-					if (pozisyon.y > -num2 + this.yariYukseklik)
+					if (pozisyon.y > -kosegen + this.yariYukseklik)
 					{
 						this.sonYon2 = Vector3.right;
 					}
-					else if (pozisyon.y < num2)
+					else if (pozisyon.y < kosegen)
 					{
 						this.sonYon2 = -Vector3.up;
 					}
@@ -587,8 +586,8 @@ public class AndroidHareket : MonoBehaviour
 		}
 		else if (this.kontrol.oyuncuSayisi == 2 && pozisyon.y < this.yariYukseklik)
 		{
-			Vector3 vector2 = OyunKontrol.yilanKafa2.MevcutYonuAl();
-			if (vector2 == Vector3.up || vector2 == -Vector3.up)
+			Vector3 yilan2Yonu = OyunKontrol.yilanKafa2.MevcutYonuAl();
+			if (yilan2Yonu == Vector3.up || yilan2Yonu == -Vector3.up)
 			{
 				if (pozisyon.x > this.yariGenislik)
 				{
@@ -608,7 +607,7 @@ public class AndroidHareket : MonoBehaviour
 				this.sonYon2 = -Vector3.up;
 			}
 		}
-		else if (vector == Vector3.up || vector == -Vector3.up)
+		else if (yilan1Yonu == Vector3.up || yilan1Yonu == -Vector3.up)
 		{
 			if (this.kontrol.oyuncuSayisi == 1)
 			{
@@ -657,7 +656,7 @@ public class AndroidHareket : MonoBehaviour
 		}
 	}
 
-	private void DokunmaYonuAl2(int oyuncu, Vector2 delta)
+	private void SuruklemeYonuAl(int oyuncu, Vector2 delta)
 	{
 		// Swipes shorter than deltaParmak pixels are ignored. This keeps small finger jitter from
 		// changing direction.
@@ -708,21 +707,21 @@ public class AndroidHareket : MonoBehaviour
 		}
 	}
 
-	private void DokunmaYonuAl3(Vector2 pozisyon)
+	private void GoreceliDokunmaYonuAl(Vector2 pozisyon)
 	{
 		// The tap is converted to world space so it can be compared with the head position and the
 		// borders.
-		Vector3 vector = Camera.main.ScreenToWorldPoint(new Vector3(pozisyon.x, pozisyon.y, 0f));
-		Vector3 position = OyunKontrol.yilanKafa1.transform.position;
-		Vector3 vector2 = OyunKontrol.yilanKafa1.MevcutYonuAl();
-		if (vector2 == Vector3.up || vector2 == -Vector3.up)
+		Vector3 dokunmaNoktasi = Camera.main.ScreenToWorldPoint(new Vector3(pozisyon.x, pozisyon.y, 0f));
+		Vector3 kafaKonum = OyunKontrol.yilanKafa1.transform.position;
+		Vector3 mevcutYon = OyunKontrol.yilanKafa1.MevcutYonuAl();
+		if (mevcutYon == Vector3.up || mevcutYon == -Vector3.up)
 		{
 			// The head is in the leftmost column, whose centre lies half a segment inside the
 			// border. Taps up to one segment right of the head still count as left. The other
 			// three border cases work the same way on their own side.
-			if (Mathf.Approximately(position.x, -OyunKontrol.sagSinir + this.kontrol.yilanParcaEbati * 0.5f))
+			if (Mathf.Approximately(kafaKonum.x, -OyunKontrol.sagSinir + this.kontrol.yilanParcaEbati * 0.5f))
 			{
-				if (vector.x <= position.x + this.kontrol.yilanParcaEbati)
+				if (dokunmaNoktasi.x <= kafaKonum.x + this.kontrol.yilanParcaEbati)
 				{
 					this.sonYon1 = -Vector3.right;
 				}
@@ -731,9 +730,9 @@ public class AndroidHareket : MonoBehaviour
 					this.sonYon1 = Vector3.right;
 				}
 			}
-			else if (Mathf.Approximately(position.x, OyunKontrol.sagSinir - this.kontrol.yilanParcaEbati * 0.5f))
+			else if (Mathf.Approximately(kafaKonum.x, OyunKontrol.sagSinir - this.kontrol.yilanParcaEbati * 0.5f))
 			{
-				if (vector.x >= position.x - this.kontrol.yilanParcaEbati)
+				if (dokunmaNoktasi.x >= kafaKonum.x - this.kontrol.yilanParcaEbati)
 				{
 					this.sonYon1 = Vector3.right;
 				}
@@ -742,7 +741,7 @@ public class AndroidHareket : MonoBehaviour
 					this.sonYon1 = -Vector3.right;
 				}
 			}
-			else if (vector.x > position.x)
+			else if (dokunmaNoktasi.x > kafaKonum.x)
 			{
 				this.sonYon1 = Vector3.right;
 			}
@@ -751,11 +750,11 @@ public class AndroidHareket : MonoBehaviour
 				this.sonYon1 = -Vector3.right;
 			}
 		}
-		else if (vector2 == Vector3.right || vector2 == -Vector3.right)
+		else if (mevcutYon == Vector3.right || mevcutYon == -Vector3.right)
 		{
-			if (Mathf.Approximately(position.y, OyunKontrol.ustSinir - this.kontrol.yilanParcaEbati * 0.5f))
+			if (Mathf.Approximately(kafaKonum.y, OyunKontrol.ustSinir - this.kontrol.yilanParcaEbati * 0.5f))
 			{
-				if (vector.y >= position.y - this.kontrol.yilanParcaEbati)
+				if (dokunmaNoktasi.y >= kafaKonum.y - this.kontrol.yilanParcaEbati)
 				{
 					this.sonYon1 = Vector3.up;
 				}
@@ -764,9 +763,9 @@ public class AndroidHareket : MonoBehaviour
 					this.sonYon1 = -Vector3.up;
 				}
 			}
-			else if (Mathf.Approximately(position.y, -OyunKontrol.ustSinir + this.kontrol.yilanParcaEbati * 0.5f))
+			else if (Mathf.Approximately(kafaKonum.y, -OyunKontrol.ustSinir + this.kontrol.yilanParcaEbati * 0.5f))
 			{
-				if (vector.y <= position.y + this.kontrol.yilanParcaEbati)
+				if (dokunmaNoktasi.y <= kafaKonum.y + this.kontrol.yilanParcaEbati)
 				{
 					this.sonYon1 = -Vector3.up;
 				}
@@ -775,7 +774,7 @@ public class AndroidHareket : MonoBehaviour
 					this.sonYon1 = Vector3.up;
 				}
 			}
-			else if (vector.y > position.y)
+			else if (dokunmaNoktasi.y > kafaKonum.y)
 			{
 				this.sonYon1 = Vector3.up;
 			}
@@ -788,15 +787,15 @@ public class AndroidHareket : MonoBehaviour
 		{
 			// With no current direction, the axis with the larger offset from the head wins. Ties
 			// and zero offsets give up or down.
-			float num = vector.x - position.x;
-			float num2 = vector.y - position.y;
-			if (num2 > 0f)
+			float farkX = dokunmaNoktasi.x - kafaKonum.x;
+			float farkY = dokunmaNoktasi.y - kafaKonum.y;
+			if (farkY > 0f)
 			{
-				if (num > num2 && num > 0f)
+				if (farkX > farkY && farkX > 0f)
 				{
 					this.sonYon1 = Vector3.right;
 				}
-				else if (-num > num2 && num < 0f)
+				else if (-farkX > farkY && farkX < 0f)
 				{
 					this.sonYon1 = -Vector3.right;
 				}
@@ -807,12 +806,12 @@ public class AndroidHareket : MonoBehaviour
 			}
 			else
 			{
-				num2 = -num2;
-				if (num > num2 && num > 0f)
+				farkY = -farkY;
+				if (farkX > farkY && farkX > 0f)
 				{
 					this.sonYon1 = Vector3.right;
 				}
-				else if (-num > num2 && num < 0f)
+				else if (-farkX > farkY && farkX < 0f)
 				{
 					this.sonYon1 = -Vector3.right;
 				}

@@ -1,25 +1,25 @@
 using UnityEngine;
 
-// Klasik yÄ±lan oyunundaki meyve prefabÄ± iÃ§in yazÄ±yoruz kodu
+// Klasik yılan oyunundaki meyve prefabı için yazıyoruz kodu
 public class YilanYemek : MonoBehaviour 
 {
-	// Yaratma betiÄŸine eriÅŸebilmek iÃ§in bu sÄ±nÄ±fÄ±n deÄŸiÅŸkeni
+	// Yaratma betiğine erişebilmek için bu sınıfın değişkeni
 	private OyunKontrol kontrol;
 
-	// Deha animasyonu iÃ§in ekstra gÃ¶rsel Ã¶zellikler  
-	private int yanipSonmeSayisi = 20; 							// prefabÄ±n yanma ve sÃ¶nme sayÄ±sÄ± 
-	private float yanipSonmeUzunlugu = 3.0f; 					// Deha animasyonunun uzunluÄŸu saniye cinsinden
-	private int yanmaSayisi; 									// Meyvenin yanma sayÄ±sÄ±
-	private Vector3 kameraPozisyon; 							// DiÄŸer Ã¶ÄŸelerin ustÃ¼ne denk gelen meyveleri almamak 
-																// iÃ§in  bunu yapÄ±yoruz 
+	// Deha animasyonu için ekstra görsel özellikler  
+	private int yanipSonmeSayisi = 20; 							// prefabın yanma ve sönme sayısı 
+	private float yanipSonmeUzunlugu = 3.0f; 					// Deha animasyonunun uzunluğu saniye cinsinden
+	private int yanmaSayisi; 									// Meyvenin yanma sayısı
+	private Vector3 kameraPozisyon; 							// Diğer öğelerin ustüne denk gelen meyveleri almamak 
+																// için  bunu yapıyoruz 
 	private float dogumZamani; 									
-	private bool yenidenYerlestir = true; 						// yenidenyerleÅŸtirme deÄŸiÅŸkeni
-	// Transform'u belli bir sÃ¼reden sonra tekrardan eriÅŸmek iÃ§in elimizde tutuyoruz.
+	private bool yenidenYerlestir = true; 						// yenidenyerleştirme değişkeni
+	// Transform'u belli bir süreden sonra tekrardan erişmek için elimizde tutuyoruz.
 	private Transform tr; 										 
 
 	void Awake () 
 	{
-		//deÄŸiÅŸkenler ile nesneler arasÄ±ndaki baÄŸÄ± kurup, sonrasÄ±nda cismin Ã¶lÃ§eÄŸini dÃ¼zenliyoruz
+		//değişkenler ile nesneler arasındaki bağı kurup, sonrasında cismin ölçeğini düzenliyoruz
 		tr = transform; 
 		kontrol = OyunKontrol.kontrol; 
 		tr.localScale = Vector3.one * kontrol.yilanParcaEbati; 
@@ -80,7 +80,7 @@ public class YilanYemek : MonoBehaviour
 		} 
 	}
 
-	// YenidenYerlestir mantÄ±ÄŸÄ±na geÃ§iyoruz, raycast'leri ve durumlarÄ± kontrol edip objeyi yÃ¶nlendiriyoruz
+	// YenidenYerlestir mantığına geçiyoruz, raycast'leri ve durumları kontrol edip objeyi yönlendiriyoruz
 	void Update () 
 	{
 		if (yenidenYerlestir == true) 
@@ -92,7 +92,7 @@ public class YilanYemek : MonoBehaviour
 			float y = (Random.Range (0, (int)sahaBoyut.y) - (int)(sahaBoyut.y * 0.5f)) * kontrol.yilanParcaEbati; 
 			RaycastHit vuruslar; 
 
-			// POyuna bu yÄ±lan parÃ§slarÄ± inecek, o da geldiÄŸinde vurur. Bu raycast bunu denetliyor
+			// POyuna bu yılan parçsları inecek, o da geldiğinde vurur. Bu raycast bunu denetliyor
 			if (Physics.Raycast (kameraPozisyon, new Vector3 (x, y, 0) -kameraPozisyon, out vuruslar, 13.0f)) 
 			{ 
 				return; 
@@ -137,7 +137,7 @@ public class YilanYemek : MonoBehaviour
 		// Parking far behind the board on z keeps the fruit out of the way until Update finds a
 		// free spot for it.
 		tr.position = new Vector3 (0.0f, 0.0f, -20); 
-		// render Ã¶zelliÄŸini efekt sÄ±rasÄ±nda devre dÄ±ÅŸÄ± brakÄ±yoruz. Aksi taktirde meyve ekranda tekrar beliriyor 
+		// render özelliğini efekt sırasında devre dışı brakıyoruz. Aksi taktirde meyve ekranda tekrar beliriyor 
 		// ve yanipsonmeye devam ediyor.
 		renderer.enabled = false; 
 		yenidenYerlestir = true; 

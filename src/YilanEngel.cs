@@ -68,12 +68,12 @@ public class YilanEngel : MonoBehaviour
     {
         dogumZamani = Time.time;
 
-        Vector2 sahaM = kontrol.SahaBoyutuDondur();
+        Vector2 sahaBoyutu = kontrol.SahaBoyutuDondur();
 
         // Cell index minus half the field width centres the grid on the origin: width 20 gives
         // indices -10..9, then scaled by cell size.
-        float x = (Random.Range(0, (int)(sahaM.x)) - (int)(sahaM.x * 0.5f)) * kontrol.yilanParcaEbati;
-        float y = (Random.Range(0, (int)(sahaM.y)) - (int)(sahaM.y * 0.5f)) * kontrol.yilanParcaEbati;
+        float x = (Random.Range(0, (int)(sahaBoyutu.x)) - (int)(sahaBoyutu.x * 0.5f)) * kontrol.yilanParcaEbati;
+        float y = (Random.Range(0, (int)(sahaBoyutu.y)) - (int)(sahaBoyutu.y * 0.5f)) * kontrol.yilanParcaEbati;
         tr.position = new Vector3(x, y, 0);
 
         // Any match with a snake's row or column re-rolls by recursion, so placement never ends
